@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// All behaviour is inherited from MarkerAbstractBehaviour; nothing is added here.
+/// </summary>
+public class MarkerBehaviour : MarkerAbstractBehaviour
+{
+}

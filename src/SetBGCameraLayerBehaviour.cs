@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Unity adds a Camera to this GameObject if it lacks one.
+/// </summary>
+[RequireComponent(typeof(Camera))]
+public class SetBGCameraLayerBehaviour : SetBGCameraLayerAbstractBehaviour
+{
+    // No additional members required
+}

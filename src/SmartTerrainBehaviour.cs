@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// All behaviour is inherited from SmartTerrainAbstractBehaviour; nothing is added here.
+/// </summary>
+public class SmartTerrainBehaviour : SmartTerrainAbstractBehaviour
+{
+}

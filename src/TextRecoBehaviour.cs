@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// All behaviour is inherited from TextRecoAbstractBehaviour; nothing is added here.
+/// </summary>
+public class TextRecoBehaviour : TextRecoAbstractBehaviour
+{
+}

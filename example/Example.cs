@@ -116,8 +116,10 @@ public static class Example
         switch (words[0])
         {
             case "slider":
-                GameObject.Find("UI/Canvas").GetComponentsInChildren<Slider>()[int.Parse(words[1])].value =
-                    float.Parse(words[2], CultureInfo.InvariantCulture);
+                Slider[] sliders = GameObject.Find("UI/Canvas").GetComponentsInChildren<Slider>();
+                if (int.Parse(words[1]) >= sliders.Length)
+                    throw new ArgumentException("this filter shows " + sliders.Length + " sliders");
+                sliders[int.Parse(words[1])].value = float.Parse(words[2], CultureInfo.InvariantCulture);
                 break;
             case "orientation":
                 Input.deviceOrientation = (DeviceOrientation)Enum.Parse(typeof(DeviceOrientation), words[1]);

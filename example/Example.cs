@@ -117,9 +117,10 @@ public static class Example
         {
             case "slider":
                 Slider[] sliders = GameObject.Find("UI/Canvas").GetComponentsInChildren<Slider>();
-                if (int.Parse(words[1]) >= sliders.Length)
+                int index = int.Parse(words[1]);
+                if (index >= sliders.Length)
                     throw new ArgumentException("this filter shows " + sliders.Length + " sliders");
-                sliders[int.Parse(words[1])].value = float.Parse(words[2], CultureInfo.InvariantCulture);
+                sliders[index].value = float.Parse(words[2], CultureInfo.InvariantCulture);
                 break;
             case "orientation":
                 Input.deviceOrientation = (DeviceOrientation)Enum.Parse(typeof(DeviceOrientation), words[1]);

@@ -52,9 +52,9 @@ public class EventHandler : MonoBehaviour
 
         string extention = (bSavePictureAsJpg) ? ".jpg":".png";
         System.DateTime now = System.DateTime.Now;
-        // Zero-padded fields keep names sortable by time; two shots in the same second share a
-        // path and the later one overwrites the earlier.
-        string path = dirPath + "FxCamera" + now.Year + "-" + now.Month.ToString("00") + "-" + now.Day.ToString("00") + "-" + now.Hour.ToString("00") + "-" + now.Minute.ToString("00") + "-" + now.Second.ToString("00") + extention;
+        // Zero-padded fields keep names sortable by time; the milliseconds keep two shots in the
+        // same second from sharing a path, where the later would overwrite the earlier.
+        string path = dirPath + "FxCamera" + now.Year + "-" + now.Month.ToString("00") + "-" + now.Day.ToString("00") + "-" + now.Hour.ToString("00") + "-" + now.Minute.ToString("00") + "-" + now.Second.ToString("00") + "-" + now.Millisecond.ToString("000") + extention;
         Debug.Log(path);
 
         // Waits until the current frame has finished rendering before redrawing the camera into
@@ -101,6 +101,7 @@ public class EventHandler : MonoBehaviour
                     }
                 }
                 tex.Apply();
+                Destroy(screenShot);
                 screenShot = tex;
                 break;
             case DeviceOrientation.LandscapeRight:
@@ -115,6 +116,7 @@ public class EventHandler : MonoBehaviour
                     }
                 }
                 tex.Apply();
+                Destroy(screenShot);
                 screenShot = tex;
                 break;
             default:
@@ -125,6 +127,7 @@ public class EventHandler : MonoBehaviour
         // The encoding must agree with the extension chosen above from the same flag.
         byte[] bytes = (bSavePictureAsJpg) ? screenShot.EncodeToJPG() : screenShot.EncodeToPNG();
         File.WriteAllBytes(path, bytes);
+        Destroy(screenShot);
         // Waits one frame after writing before the file is handed to the media scanner.
         yield return 0;
 

@@ -374,8 +374,8 @@ public class FxShaderUtil
         prop = createShaderProp("CameraFilterPack/Distortion_BlackHole", "Black Hole");
         prop.AddRange("_Distortion", 0f, 1f, 0.3f);
         prop.AddRange("_Distortion2", 0f, 1f, 0.3f);
-        prop.AddRange("_PositionX", -1f, 1f, 1.5f);
-        prop.AddRange("_PositionY", -1f, 1f, 30f);
+        prop.AddRange("_PositionX", -1f, 1f, 0f);
+        prop.AddRange("_PositionY", -1f, 1f, 0f);
 
         // Distortion_Dream
         prop = createShaderProp("CameraFilterPack/Distortion_Dream", "Dream1");
@@ -479,11 +479,11 @@ public class FxShaderUtil
         prop.AddRange("_DotSize", 0.002f, 1.5f, 0.2f);
 
         // Drawing_Manga4
-        prop = createShaderProp("CameraFilterPack/Drawing_Manga4", "Manga3");
+        prop = createShaderProp("CameraFilterPack/Drawing_Manga4", "Manga4");
         prop.AddRange("_DotSize", 0.002f, 1.5f, 0.2f);
 
         // Drawing_Manga5
-        prop = createShaderProp("CameraFilterPack/Drawing_Manga5", "Manga4");
+        prop = createShaderProp("CameraFilterPack/Drawing_Manga5", "Manga5");
         prop.AddRange("_DotSize", 0.002f, 1.5f, 0.2f);
 
         // Drawing_NewCellShading
@@ -665,7 +665,7 @@ public class FxShaderUtil
         prop.AddRange("_Value5", 1f, 10f, 1f);
 
         // Blend2Camera_Blend
-        prop = createShaderProp("CameraFilterPack/Blend2Camera_Blend", "AAA Blood");
+        prop = createShaderProp("CameraFilterPack/Blend2Camera_Blend", "Blend");
         prop.AddRange("_Value", 0f, 1f, 0f);
     }
 

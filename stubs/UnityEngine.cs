@@ -13,7 +13,13 @@ namespace UnityEngine
 {
     public class Object
     {
+        internal static List<Object> sLoaded = new List<Object>();
         bool mDestroyed;
+
+        public Object()
+        {
+            sLoaded.Add(this);
+        }
 
         public static implicit operator bool(Object inObject)
         {
@@ -22,13 +28,14 @@ namespace UnityEngine
 
         /// <summary>
         /// Immediate here, where Unity waits for the end of the frame; a GameObject takes its
-        /// children and components with it.
+        /// children and components with it. The object is no longer loaded.
         /// </summary>
         public static void Destroy(Object inObject)
         {
             if (inObject == null)
                 return;
             inObject.mDestroyed = true;
+            sLoaded.Remove(inObject);
             Component component = inObject as Component;
             if (component != null)
                 component.gameObject.mComponents.Remove(component);
@@ -621,6 +628,17 @@ namespace UnityEngine
             Dictionary<string, float> prefs = Load();
             prefs[key] = value;
             File.WriteAllLines(path, prefs.Select(pair => pair.Key + "\t" + pair.Value.ToString("R", CultureInfo.InvariantCulture)));
+        }
+    }
+
+    public static class Resources
+    {
+        /// <summary>
+        /// Every loaded object of the type, scene or not, until it is destroyed.
+        /// </summary>
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object
+        {
+            return Object.sLoaded.OfType<T>().ToArray();
         }
     }
 

@@ -69,13 +69,20 @@ public class JobTests : SceneTest
     public void Job5_TakesAPictureTurnedForPortrait()
     {
         Example.Do("orientation Portrait");
+        int loaded = Resources.FindObjectsOfTypeAll<Texture>().Length;
         Example.Do("OnButtonClick_Cam");
+        // The shot, and the picture turned from it, are destroyed once it is saved.
+        Assert.Equal(loaded, Resources.FindObjectsOfTypeAll<Texture>().Length);
         string path = Assert.Single(Directory.GetFiles(Path.Combine(Folder, "Pictures", "Fx Pictures"), "FxCamera*.jpg"));
         StbImageSharp.ImageResult image = StbImageSharp.ImageResult.FromMemory(File.ReadAllBytes(path), StbImageSharp.ColorComponents.RedGreenBlue);
         Assert.Equal(new int[] { 16, 32 }, new int[] { image.Width, image.Height });
         // The picture's bottom left (red) lands at (0, 31), the file's first pixel.
         Assert.True(image.Data[0] > 200 && image.Data[1] < 60 && image.Data[2] < 60);
         Assert.Contains("Media scanner indexed " + path + " (image/jpg)", Printed.ToString());
+        // A second tap a few frames later, in the same second, keeps the first picture.
+        System.Threading.Thread.Sleep(50);
+        Example.Do("OnButtonClick_Cam");
+        Assert.Equal(2, Directory.GetFiles(Path.GetDirectoryName(path)).Length);
     }
 
     [Fact]

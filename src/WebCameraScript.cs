@@ -52,6 +52,7 @@ public class WebCameraScript : MonoBehaviour
     public void ToggleCameraDirection()
     {
         _WebCamTexture.Stop();
+        Destroy(_WebCamTexture);
         PlayCamera(!_FrontFacing);
     }
 

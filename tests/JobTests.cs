@@ -94,6 +94,8 @@ public class JobTests : SceneTest
         Assert.Equal("Front Camera", front.deviceName);
         Assert.True(front.isPlaying);
         Assert.False(back.isPlaying);
+        // Like a saved shot, the stopped camera's texture is destroyed, not left loaded.
+        Assert.False(back);
     }
 
     [Fact]

@@ -206,9 +206,7 @@ public class EventHandler : MonoBehaviour
     public void OnButtonClick_Reset()
     {
         // Called without true, so Rangers on inactive objects under "UI/Canvas" are not reset.
-        Ranger[] _RangeList = GameObject.Find("UI/Canvas").GetComponentsInChildren<Ranger>();
-
-        foreach (Ranger range in _RangeList)
+        foreach (Ranger range in GameObject.Find("UI/Canvas").GetComponentsInChildren<Ranger>())
         {
             range.ResetToDefault();
         }
@@ -217,9 +215,7 @@ public class EventHandler : MonoBehaviour
 
     public void OnButtonClick_NoAds()
     {
-        WebCameraScript script = GameObject.Find("WebCam").GetComponent<WebCameraScript>();
-
-        script.GotoMarket();
+        GameObject.Find("WebCam").GetComponent<WebCameraScript>().GotoMarket();
 
     }
 }

@@ -63,10 +63,9 @@ public class Ranger : MonoBehaviour {
             Debug.Log("HorizontalSlider - " + getValue);
             _Value = getValue;
             
-            Renderer ren = WebCameraScript.GetRenderer();
             // Renderer.material gives this renderer its own material instance, so the change
             // affects only this renderer's material.
-            ren.material.SetFloat(_PropertyName, _Value);
+            WebCameraScript.GetRenderer().material.SetFloat(_PropertyName, _Value);
             
             // The value is saved after it has been applied to the material, so the saved value
             // matches what is shown on screen.
@@ -86,8 +85,7 @@ public class Ranger : MonoBehaviour {
         _Value = _Default;
         transform.parent.GetComponent<Slider>().value = _Value;
 
-        Renderer ren = WebCameraScript.GetRenderer();
-        ren.material.SetFloat(_PropertyName, _Value);
+        WebCameraScript.GetRenderer().material.SetFloat(_PropertyName, _Value);
         
         FxPlayerPref.SetRange(_ShaderName, _PropertyName, _Value);
     }

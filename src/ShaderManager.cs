@@ -57,14 +57,12 @@ public class FxShaderProperty
 
     public void AddRange(string inPropName, float inMin, float inMax, float inDefault)
     {
-        FxShaderRangeProperty _Range = new FxShaderRangeProperty(inPropName, inMin, inMax, inDefault);
-        RangeList.Add(_Range);
+        RangeList.Add(new FxShaderRangeProperty(inPropName, inMin, inMax, inDefault));
     }
 
     public void AddColor(string inPropName, Color inDefaultRGB)
     {
-        FxShaderColorProperty _Color = new FxShaderColorProperty(inPropName, inDefaultRGB);
-        ColorList.Add(_Color);
+        ColorList.Add(new FxShaderColorProperty(inPropName, inDefaultRGB));
     }
 
     public string GetUiName()

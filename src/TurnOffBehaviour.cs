@@ -10,14 +10,14 @@ public class TurnOffBehaviour : TurnOffAbstractBehaviour
         {
             // Find the attached mesh renderer:
             MeshRenderer meshRenderer =
-                                 GetComponent<MeshRenderer>() as MeshRenderer;
+                                 GetComponent<MeshRenderer>();
 
             // Prevent the mesh renderer from rendering:
             Destroy (meshRenderer);
 
             // Find the attached mesh filter:
             MeshFilter meshFilter =
-                                 GetComponent<MeshFilter>() as MeshFilter;
+                                 GetComponent<MeshFilter>();
 
             // Remove the mesh to make sure nothing is drawn:
             Destroy (meshFilter);

@@ -12,7 +12,7 @@ public class TurnOffWordBehaviour : MonoBehaviour
         {
             // Find the attached mesh renderer:
             MeshRenderer meshRenderer =
-                                 GetComponent<MeshRenderer>() as MeshRenderer;
+                                 GetComponent<MeshRenderer>();
             
             // Prevent the mesh renderer from rendering:
             Destroy(meshRenderer);

@@ -32,9 +32,9 @@ public class EventHandler : MonoBehaviour
     /// </summary>
     string getSavePicturePath()
     {
-        var jc = new AndroidJavaClass("android.os.Environment");
-        var jo = jc.CallStatic<AndroidJavaObject>("getExternalStorageDirectory");
-        string dir_path = jo.Call<string>("getAbsolutePath") + "/Pictures/Fx Pictures/" ;
+        var jcEnvironment = new AndroidJavaClass("android.os.Environment");
+        var joStorageDirectory = jcEnvironment.CallStatic<AndroidJavaObject>("getExternalStorageDirectory");
+        string dir_path = joStorageDirectory.Call<string>("getAbsolutePath") + "/Pictures/Fx Pictures/" ;
         Debug.Log("Picture Path ------------------------------------------ " + dir_path);
 
 
@@ -50,11 +50,11 @@ public class EventHandler : MonoBehaviour
             Directory.CreateDirectory(dirPath);
         }
 
-        string extention = (bSavePictureAsJpg) ? ".jpg":".png";
+        string extension = (bSavePictureAsJpg) ? ".jpg":".png";
         System.DateTime now = System.DateTime.Now;
         // Zero-padded fields keep names sortable by time; the milliseconds keep two shots in the
         // same second from sharing a path, where the later would overwrite the earlier.
-        string path = dirPath + "FxCamera" + now.Year + "-" + now.Month.ToString("00") + "-" + now.Day.ToString("00") + "-" + now.Hour.ToString("00") + "-" + now.Minute.ToString("00") + "-" + now.Second.ToString("00") + "-" + now.Millisecond.ToString("000") + extention;
+        string path = dirPath + "FxCamera" + now.Year + "-" + now.Month.ToString("00") + "-" + now.Day.ToString("00") + "-" + now.Hour.ToString("00") + "-" + now.Minute.ToString("00") + "-" + now.Second.ToString("00") + "-" + now.Millisecond.ToString("000") + extension;
         Debug.Log(path);
 
         // Waits until the current frame has finished rendering before redrawing the camera into
@@ -153,8 +153,8 @@ public class EventHandler : MonoBehaviour
                     using (AndroidJavaClass scanner = new AndroidJavaClass("android.media.MediaScannerConnection"))
                     {
                         // The MIME type follows the same flag that chose the file's encoding.
-                        string extention = (bSavePictureAsJpg) ? "image/jpg" : "image/png";
-                        scanner.CallStatic("scanFile", context, new String[] { path }, new String[] { extention }, null);
+                        string mimeType = (bSavePictureAsJpg) ? "image/jpg" : "image/png";
+                        scanner.CallStatic("scanFile", context, new String[] { path }, new String[] { mimeType }, null);
                     }
                 }
             }

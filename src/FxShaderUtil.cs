@@ -28,7 +28,7 @@ public class FxShaderUtil
     /// <summary>
     ///  Find by shader name
     /// </summary>
-    /// <param name="inShaderName">ShaserName</param>
+    /// <param name="inShaderName">Shader Name</param>
     /// <returns>FxShaderProperty object</returns>
     public FxShaderProperty Find(string inShaderName)
     {

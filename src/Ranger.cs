@@ -55,13 +55,13 @@ public class Ranger : MonoBehaviour {
     /// </summary>
     public void OnSliderChage()
     {
-        float getValue = transform.parent.GetComponent<Slider>().value;
+        float sliderValue = transform.parent.GetComponent<Slider>().value;
         // An exact float comparison, so only a real change writes to the material and to saved
         // preferences.
-        if (_Value != getValue)
+        if (_Value != sliderValue)
         {
-            Debug.Log("HorizontalSlider - " + getValue);
-            _Value = getValue;
+            Debug.Log("HorizontalSlider - " + sliderValue);
+            _Value = sliderValue;
             
             // Renderer.material gives this renderer its own material instance, so the change
             // affects only this renderer's material.

@@ -13,7 +13,7 @@ public class JobTests : SceneTest
     const string Blend = "CameraFilterPack/Blend2Camera_Blend";
 
     [Fact]
-    public void Job1_ShowsTheBackCameraThroughTheFirstFilter()
+    public void ShowsTheBackCameraThroughTheFirstFilter()
     {
         WebCamTexture camera = (WebCamTexture)Material.mainTexture;
         Assert.Equal("Back Camera", camera.deviceName);
@@ -24,7 +24,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void Job2_StepsThroughTheFiltersAndWrapsAtBothEnds()
+    public void StepsThroughTheFiltersAndWrapsAtBothEnds()
     {
         Example.Do("OnButtonClick_Right");
         Assert.Equal("Custom/sketch2", Material.shader.name);
@@ -42,7 +42,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void Job3_SliderValueGoesOnTheMaterialAndOutlivesARestart()
+    public void SliderValueGoesOnTheMaterialAndOutlivesARestart()
     {
         Example.Do("OnButtonClick_Left");
         Example.Do("slider 0 0.7");
@@ -55,7 +55,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void Job4_ResetPutsTheDefaultBack()
+    public void ResetPutsTheDefaultBack()
     {
         Example.Do("OnButtonClick_Left");
         Example.Do("slider 0 0.7");
@@ -66,7 +66,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void Job5_TakesAPictureTurnedForPortrait()
+    public void TakesAPictureTurnedForPortrait()
     {
         Example.Do("orientation Portrait");
         int loaded = Resources.FindObjectsOfTypeAll<Texture>().Length;
@@ -86,7 +86,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void Job6_SwitchesToTheFrontCamera()
+    public void SwitchesToTheFrontCamera()
     {
         WebCamTexture back = (WebCamTexture)Material.mainTexture;
         Example.Do("OnButtonClick_CameraDirection");
@@ -99,7 +99,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void Job7_FlashLightsAndGoesOut()
+    public void FlashLightsAndGoesOut()
     {
         WebCameraScript script = GameObject.Find("WebCam").GetComponent<WebCameraScript>();
         Example.Do("OnButtonClick_CameraFlash");
@@ -111,14 +111,14 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void Job8_NoAdsOpensTheStorePage()
+    public void NoAdsOpensTheStorePage()
     {
         Example.Do("OnButtonClick_NoAds");
         Assert.Contains("market://details?id=" + Application.bundleIdentifier, Printed.ToString());
     }
 
     [Fact]
-    public void Job9_TrackedTargetShowsItsContentAndLostHidesIt()
+    public void TrackedTargetShowsItsContentAndLostHidesIt()
     {
         GameObject content = GameObject.Find("ImageTarget/Content");
         GameObject hidden = new GameObject("Hidden");
@@ -136,7 +136,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void Job10_PrefabScriptsDoTheirWorkWhileQCARRuns()
+    public void PrefabScriptsDoTheirWorkWhileQCARRuns()
     {
         GameObject target = GameObject.Find("ImageTarget");
         Assert.Null(target.GetComponent<MeshRenderer>());

@@ -23,15 +23,16 @@ public static class Example
         string line;
         while ((line = Console.ReadLine()) != null)
         {
-            if (line.Trim().Length == 0)
+            line = line.Trim();
+            if (line.Length == 0)
                 continue;
             try
             {
-                Do(line.Trim());
+                Do(line);
             }
             catch (Exception e)
             {
-                Console.WriteLine("Cannot do \"" + line.Trim() + "\": " + (e.InnerException ?? e).Message);
+                Console.WriteLine("Cannot do \"" + line + "\": " + (e.InnerException ?? e).Message);
             }
             Console.WriteLine(ShowScreen());
         }
@@ -94,16 +95,23 @@ public static class Example
             new Material(Shader.Find("Diffuse")), new Material(Shader.Find("Diffuse")) };
         occluder.AddComponent<MaskOutBehaviour>().maskMaterial = new Material(Shader.Find("DepthMask"));
 
-        GameObject[] scene = UnityEngine.Object.FindObjectsOfType<GameObject>();
-        foreach (GameObject go in scene)
-            go.SendMessage("Awake");
-        foreach (GameObject go in scene)
-            go.SendMessage("Start");
+        AwakeAndStart(UnityEngine.Object.FindObjectsOfType<GameObject>());
 
         // The phone's screen is as large as the camera's picture.
         Texture picture = WebCameraScript.GetRenderer().sharedMaterial.mainTexture;
         Screen.width = picture.width;
         Screen.height = picture.height;
+    }
+
+    /// <summary>
+    /// As Unity does for objects that a scene loads: every Awake, then every Start.
+    /// </summary>
+    public static void AwakeAndStart(params GameObject[] inObjects)
+    {
+        foreach (GameObject go in inObjects)
+            go.SendMessage("Awake");
+        foreach (GameObject go in inObjects)
+            go.SendMessage("Start");
     }
 
     /// <summary>

@@ -87,14 +87,6 @@ public class RuleTests : SceneTest
         return made;
     }
 
-    static void AwakeAndStart(params GameObject[] inObjects)
-    {
-        foreach (GameObject made in inObjects)
-            made.SendMessage("Awake");
-        foreach (GameObject made in inObjects)
-            made.SendMessage("Start");
-    }
-
     [Fact]
     public void WithoutQCARThePrefabScriptsChangeNothing()
     {
@@ -106,7 +98,7 @@ public class RuleTests : SceneTest
         Material own = new Material(Shader.Find("Diffuse"));
         occluder.GetComponent<Renderer>().sharedMaterial = own;
         occluder.GetComponent<MaskOutBehaviour>().maskMaterial = new Material(Shader.Find("DepthMask"));
-        AwakeAndStart(plane, word, occluder);
+        Example.AwakeAndStart(plane, word, occluder);
         Assert.NotNull(plane.GetComponent<MeshRenderer>());
         Assert.NotNull(plane.GetComponent<MeshFilter>());
         Assert.NotNull(word.GetComponent<MeshRenderer>());
@@ -121,7 +113,7 @@ public class RuleTests : SceneTest
         GameObject occluder = Make("Occluder2", typeof(MeshRenderer), typeof(MaskOutBehaviour));
         occluder.GetComponent<Renderer>().sharedMaterial = new Material(Shader.Find("Diffuse"));
         Material mask = occluder.GetComponent<MaskOutBehaviour>().maskMaterial = new Material(Shader.Find("DepthMask"));
-        AwakeAndStart(word, occluder);
+        Example.AwakeAndStart(word, occluder);
         Assert.Null(word.GetComponent<MeshRenderer>());
         Assert.Same(mask, occluder.GetComponent<Renderer>().sharedMaterial);
     }
@@ -132,7 +124,7 @@ public class RuleTests : SceneTest
         GameObject loose = Make("Loose", typeof(WireframeTrackableEventHandler));
         GameObject child = Make("Child", typeof(MeshRenderer));
         child.transform.parent = loose.transform;
-        AwakeAndStart(loose);
+        Example.AwakeAndStart(loose);
         Assert.True(child.GetComponent<Renderer>().enabled);
     }
 }
